@@ -51,6 +51,11 @@ namespace AvForm
     {
         public event EventHandler DataChanged;
 
+        public AvDate()
+        {
+            Format = DateTimePickerFormat.Short;
+        }
+
         public DateTime Date
         {
             get { return Value.Date; }
