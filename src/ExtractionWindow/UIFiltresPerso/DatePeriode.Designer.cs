@@ -119,7 +119,7 @@ namespace ExtractionWindow.UIFiltresPerso
             this.avComboBoxEnum2.Location = new System.Drawing.Point(144, 97);
             this.avComboBoxEnum2.Name = "avComboBoxEnum2";
             this.avComboBoxEnum2.Size = new System.Drawing.Size(108, 21);
-            this.avComboBoxEnum2.SortMode = VegaControl.TypeTriEnum.Alphabetic;
+            this.avComboBoxEnum2.SortMode = VegaControl.TypeTriEnum.Valeur;
             this.avComboBoxEnum2.TabIndex = 7;
             this.vTooltip1.SetToolTip(this.avComboBoxEnum2, "");
             this.avComboBoxEnum2.SelectedIndexChanged += new System.EventHandler(this.avComboBoxEnum2_SelectedIndexChanged);
