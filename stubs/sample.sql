@@ -13,7 +13,8 @@ INSERT INTO article VALUES
  ('A3', 'Stan Smith', 'ADIDAS', 'ADIDAS EUROPE', 'Chaussures', 'Ville'),
  ('A4', 'Sweat logo', 'ADIDAS', 'ADIDAS EUROPE', 'Textile', 'Sweats'),
  ('A5', 'Tee-shirt col V', 'LE COQ SPORTIF', 'COQ DISTRIBUTION', 'Textile', 'Tee-shirts'),
- ('A6', 'Chaussette d''hiver', 'L''ATELIER', 'ATELIER & CIE', 'Textile', 'Accessoires');
+ ('A6', 'Chaussette d''hiver', 'L''ATELIER', 'ATELIER & CIE', 'Textile', 'Accessoires'),
+ ('A7', 'Coupe-vent', 'K+WAY', 'K+WAY', 'Textile', 'Accessoires');
 INSERT INTO vente (date_vente, magasin, article, quantite, montant, quarantaine) VALUES
  ('2026-01-05', 'PAR', 'A1', 1, 120.0, 0),
  ('2026-02-11', 'PAR', 'A3', 2, 180.0, 0),

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExtractionWindow;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the windows as a user would: named controls, keys, button clicks, open windows.
+    /// </summary>
+    public static class Ui
+    {
+        public static T Find<T>(Control Root, string Name) where T : Control
+        {
+            return (T)Root.Controls.Find(Name, true).First();
+        }
+
+        public static void Key(Control Control, Keys Key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control, new object[] { new KeyEventArgs(Key) });
+        }
+
+        /// <summary>
+        /// Selects a shown row and toggles its check, as the space bar does.
+        /// </summary>
+        public static void Check(Listes.BListView List, int Row)
+        {
+            List.Selected = Row;
+            Key(List, Keys.Space);
+        }
+
+        public static void Click(Control Root, string Button)
+        {
+            Find<Button>(Root, Button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The last open window of that type name.
+        /// </summary>
+        public static Form Open(string Type)
+        {
+            return Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == Type);
+        }
+
+        public static FiltersWindow Show(Filters.FilterComponent Component)
+        {
+            FiltersWindow window = new FiltersWindow(Component);
+            window.Show();
+            Application.DoEvents();
+            return window;
+        }
+
+        /// <summary>
+        /// Chooses a category in the left list of the filters panel.
+        /// </summary>
+        public static void Choose(FiltersWindow Window, string Id)
+        {
+            Listes.BListView categories = Find<FiltersControl>(Window, "extractionControl1").bListViewCategories;
+            for (int i = 0; i < categories.Items.Count; i++)
+                if (((Filters.Extractor.ExtractCategory[])categories.Items[i].data[1].donnee)[0].ExtractInfos.Id == Id)
+                    categories.Selected = i;
+            Application.DoEvents();
+        }
+    }
+}
