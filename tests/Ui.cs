@@ -13,7 +13,13 @@ namespace Tests
     {
         public static T Find<T>(Control Root, string Name) where T : Control
         {
-            return (T)Root.Controls.Find(Name, true).First();
+            // The shallowest of that name: a window's own button before one of an inner control.
+            return (T)Root.Controls.Find(Name, true).OrderBy(c => Depth(c)).First();
+        }
+
+        static int Depth(Control Control)
+        {
+            return Control.Parent == null ? 0 : 1 + Depth(Control.Parent);
         }
 
         public static void Key(Control Control, Keys Key)
