@@ -50,6 +50,32 @@ namespace Tests
             return Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == Type);
         }
 
+        /// <summary>
+        /// Answers the next modal windows in turn, each by its action, as they open. One timer a window: under
+        /// Mono a timer whose tick opened a modal window ticks no more.
+        /// </summary>
+        public static void Answer(params Action<Form>[] Actions)
+        {
+            Answer(Actions, 0, new System.Collections.Generic.HashSet<Form>());
+        }
+
+        static void Answer(Action<Form>[] Actions, int Index, System.Collections.Generic.HashSet<Form> Seen)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !Seen.Contains(f));
+                if (top == null)
+                    return;
+                timer.Stop();
+                Seen.Add(top);
+                if (Index + 1 < Actions.Length)
+                    Answer(Actions, Index + 1, Seen);
+                Actions[Index](top);
+            };
+            timer.Start();
+        }
+
         public static FiltersWindow Show(Filters.FilterComponent Component)
         {
             FiltersWindow window = new FiltersWindow(Component);
