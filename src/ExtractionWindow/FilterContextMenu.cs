@@ -154,7 +154,12 @@ namespace ExtractionWindow
             using (FiltersWindow fenetre = new FiltersWindow(_ExtractComponent))
             {
                 if (fenetre.ShowDialog(Proprietaire()) == DialogResult.OK)
+                {
+                    // The window's checks do not raise SelectionChanged; the validated filter is announced here.
+                    _ExtractComponent.BeginSelectionChanged();
+                    _ExtractComponent.EndSelectionChanged();
                     OnSelectedFilter();
+                }
             }
         }
 
