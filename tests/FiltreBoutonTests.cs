@@ -20,18 +20,24 @@ namespace Tests
             Parametre.CurrentUser.ConfortParams = new Parametre.ConfortParams();
         }
 
-        string[] Menu()
+        /// <summary>
+        /// The button's menu, rebuilt.
+        /// </summary>
+        MenuItem[] Items()
         {
             _Button.RefreshMenu();
             var menu = (ContextMenu)typeof(FiltreBouton).GetField("filterContextMenu1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Button);
-            return menu.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray();
+            return menu.MenuItems.Cast<MenuItem>().ToArray();
+        }
+
+        string[] Menu()
+        {
+            return Items().Select(m => m.Text).ToArray();
         }
 
         void Menu(string Item)
         {
-            _Button.RefreshMenu();
-            var menu = (ContextMenu)typeof(FiltreBouton).GetField("filterContextMenu1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Button);
-            menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == Item).PerformClick();
+            Items().Single(m => m.Text == Item).PerformClick();
         }
 
         static System.Action<Form> Name(string Text, string Button)
