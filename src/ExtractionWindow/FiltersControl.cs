@@ -201,7 +201,6 @@ namespace ExtractionWindow
                         noeud.data[0].donnee = valeurs[niveau];
                         noeud.data[1].donnee = valeurs[niveau];
                         noeud.data[1].Tag = Entree[niveau];
-                        noeud.data[0].Check = _ExtractComponent[Entree[niveau].ExtractInfos.Id, valeurs[niveau]] ? CheckState.Checked : CheckState.Unchecked;
                         noeuds.Add(chemin, noeud);
                         if (parent == null || Plat)
                             racines.Add(noeud);
@@ -211,6 +210,7 @@ namespace ExtractionWindow
                     parent = noeud;
                 }
             }
+            SynchroniseCoches(racines);
             return racines;
         }
 
