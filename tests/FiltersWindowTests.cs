@@ -152,6 +152,13 @@ namespace Tests
             Find<AvForm.AvDate>(bornage, "avDate1").Date = new DateTime(2026, 2, 11);
             Find<AvForm.AvDate>(bornage, "avDate2").Date = new DateTime(2026, 3, 20);
             Assert.Equal(2, Count(component));
+            // A setting given again after the user's edit is shown again.
+            var date = component["DateVente"].Date;
+            Choose(window, "Marque");
+            Choose(window, "DateVente");
+            Find<AvForm.AvDate>(bornage, "avDate2").Date = new DateTime(2026, 4, 30);
+            component.SetDate("DateVente", date);
+            Assert.Equal(new DateTime(2026, 3, 20), Find<AvForm.AvDate>(bornage, "avDate2").Date);
             window.Close();
 
             component = Component(StockQuery);
@@ -164,6 +171,14 @@ namespace Tests
             Find<AvForm.AvDate>(periode, "avDate1").Date = new DateTime(2026, 3, 1);
             Assert.Equal(3, Count(component));
             Assert.Equal(DayOfWeek.Monday, component["Stock"].Periode.PremierJourDeLaSemaine);
+            var periode0 = component["Stock"].Periode;
+            periode0.ModeInterpretation = Filters.Extractor.Filter.FilterMode.Exclure;
+            component.SetDate("Stock", periode0);
+            Assert.True(Find<RadioButton>(periode, "vRadioButton4").Checked);
+            Find<AvForm.AvDate>(periode, "avDate1").Date = new DateTime(2026, 3, 5);
+            component.SetDate("Stock", periode0);
+            Assert.Equal(new DateTime(2026, 3, 1), Find<AvForm.AvDate>(periode, "avDate1").Date);
+            Assert.Equal(Filters.Extractor.Filter.FilterMode.Exclure, component["Stock"].Periode.ModeInterpretation);
             window.Close();
         }
     }

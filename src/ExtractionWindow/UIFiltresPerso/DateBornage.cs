@@ -42,6 +42,7 @@ namespace ExtractionWindow.UIFiltresPerso
             get { return _Date; }
             set {
                 _Date = value;
+                _LastRefreshed = null;
                 RefreshControls();
                 }
         }
@@ -51,7 +52,8 @@ namespace ExtractionWindow.UIFiltresPerso
         /// <summary>
         /// Re-syncs every widget from _Date, but returns early when _Date matches the snapshot from
         /// the last sync. Setting the widgets fires their change handlers, which write back into
-        /// _Date and raise DataChanged; the snapshot stops that loop.
+        /// _Date and raise DataChanged; the snapshot stops that loop. The Date setter drops the
+        /// snapshot, since the user's edits since the last sync are not in it.
         /// </summary>
         public void RefreshControls()
         {

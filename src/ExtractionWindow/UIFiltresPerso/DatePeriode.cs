@@ -26,6 +26,7 @@ namespace ExtractionWindow.UIFiltresPerso
             set
             {
 				_Date = value;
+                _LastRefreshed = null;
                 RefreshControls();
             }
         }
@@ -48,6 +49,16 @@ namespace ExtractionWindow.UIFiltresPerso
 			// The snapshot is a copy, not a reference, so later edits to _Date still differ from
 			// it and trigger a refresh.
 			_LastRefreshed.CopieDepuis(_Date);
+
+            switch (_Date.ModeInterpretation)
+            {
+                case Filters.Extractor.Filter.FilterMode.Inclure:
+                    vRadioButton3.Checked = true;
+                    break;
+                case Filters.Extractor.Filter.FilterMode.Exclure:
+                    vRadioButton4.Checked = true;
+                    break;
+            }
 
 			vNumAnnee.ValueInt = _Date.AnneeX;
             // Uses the DayOfWeek number as the list index, so this relies on items being listed in
