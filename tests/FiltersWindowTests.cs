@@ -100,6 +100,8 @@ namespace Tests
             Assert.Equal(new[] { "NIKE" }, Checked(list));
             Mask(list, "vButtonInclure", "InclureWin", "K+WAY");
             Assert.Equal(new[] { "K+WAY", "NIKE" }, Checked(list));
+            Mask(list, "vButtonInclure", "InclureWin", "L.ATELIER");
+            Assert.Equal(new[] { "K+WAY", "NIKE" }, Checked(list));
             Mask(list, "vButtonInclure", "InclureWin", "l*");
             Assert.Equal(new[] { "K+WAY", "L'ATELIER", "LE COQ SPORTIF", "NIKE" }, Checked(list));
             Mask(list, "vButtonExclure", "ExclureWin", "LE *");

@@ -259,9 +259,8 @@ namespace ExtractionWindow.UIFiltresPerso
                     if (myWin.Exclure != "")
                     {
                         // on trant avec des réguliéres
-                        string reg = myWin.Exclure.Replace("*", "(.*)").ToLower();
-                        reg = reg.Replace("?", "(.{1})");
-                        reg = reg.Replace("+", "\\+");
+                        string reg = System.Text.RegularExpressions.Regex.Escape(myWin.Exclure).Replace("\\*", "(.*)").ToLower();
+                        reg = reg.Replace("\\?", "(.{1})");
                         _ExtractComponent.BeginSelectionChanged();
                         try
                         {
@@ -311,9 +310,8 @@ namespace ExtractionWindow.UIFiltresPerso
                     if (myWin.Inclure != "")
                     {
                         // on trant avec des réguliéres
-                        string reg = myWin.Inclure.Replace("*", "(.*)").ToLower();
-                        reg = reg.Replace("?", "(.{1})");
-                        reg = reg.Replace("+", "\\+");
+                        string reg = System.Text.RegularExpressions.Regex.Escape(myWin.Inclure).Replace("\\*", "(.*)").ToLower();
+                        reg = reg.Replace("\\?", "(.{1})");
                         _ExtractComponent.BeginSelectionChanged();
                         try
                         {
