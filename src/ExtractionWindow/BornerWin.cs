@@ -197,12 +197,11 @@ namespace ExtractionWindow
 		}
 
 		/// <summary>
-		/// OK stays disabled until a bound is typed. Each handler looks only at its own box, so the
-		/// box edited last decides the OK state.
+		/// OK stays disabled until a bound is typed in either box.
 		/// </summary>
 		private void vTextBox1_TextChanged(object sender, System.EventArgs e)
 		{
-			if( vTextBox1.Text.Length>0 )
+			if( vTextBox1.Text.Length>0 || vTextBox2.Text.Length>0 )
 				vButtonOK.Enabled = true;
 			else
 				vButtonOK.Enabled = false;
@@ -210,7 +209,7 @@ namespace ExtractionWindow
 
 		private void vTextBox2_TextChanged(object sender, System.EventArgs e)
 		{
-			if( vTextBox2.Text.Length>0 )
+			if( vTextBox1.Text.Length>0 || vTextBox2.Text.Length>0 )
 				vButtonOK.Enabled = true;
 			else
 				vButtonOK.Enabled = false;

@@ -145,12 +145,14 @@ namespace ExtractionWindow
 
         void value_SelectionChanged(object sender, EventArgs e)
         {
-            // SelectionChanged may be raised off the UI thread, so the repaint is marshalled
-            // through the main window.
+            // SelectionChanged may be raised off the UI thread, so the repaint and the colour are
+            // marshalled through the main window.
             if (AvForm.WindowsManager.Manager.MainWindow.InvokeRequired)
-                AvForm.WindowsManager.Manager.MainWindow.BeginInvoke((System.Threading.ThreadStart)Refresh);
-            else
-                Refresh();
+            {
+                AvForm.WindowsManager.Manager.MainWindow.BeginInvoke((EventHandler)value_SelectionChanged, sender, e);
+                return;
+            }
+            Refresh();
 
             if (IsFiltre)
                 vButtonFilter.ForeColor = _BackColor1;

@@ -30,6 +30,7 @@ namespace ExtractionWindow.UIFiltresPerso
 				this.vButtonTemplateDel.Visible = false;
 				this.vButtonTemplateModif.Visible = false;
 				this.vButtonTemplateNew.Visible = false;
+				base.AcceptButton = this.vButtonTemplateSave;
 				return;
 			}
 			this.vButtonTemplateSave.Visible = false;
