@@ -31,7 +31,7 @@ namespace ExtractionWindow
 
                     if (filtre != null && filtre.Length > 1)
                     {
-                        string guild = filtre[0];
+                        string guid = filtre[0];
                         byte[] bytes = System.Convert.FromBase64String(filtre[1]);
                         string filtreXML = System.Text.Encoding.UTF8.GetString(bytes);
 
@@ -41,43 +41,43 @@ namespace ExtractionWindow
                             // opens only in the completion callback. The null check is repeated
                             // inside so a dictionary filled in the meantime is not replaced.
                             LienSGBDM.SGBDM.Action(FindForm(), c => { if (ApiPolaris.CommonApi.Query.DicCategorieBrowse == null) ApiPolaris.CommonApi.Query.DicCategorieBrowse = ApiPolaris.CommonApi.Query.GetCategorieBrowse(c); },
-                                (t) => { winFiltre(guild, filtreXML); }, null, true);
+                                (t) => { winFiltre(guid, filtreXML); }, null, true);
                         }
                         else
-                            winFiltre(guild, filtreXML);
+                            winFiltre(guid, filtreXML);
                     }
                 }
             }
         }
 
-        void winFiltre(string guild, string filtre)
+        void winFiltre(string guid, string filtre)
         {
-            var ff = calFiltre(guild, filtre);
+            var ff = calFiltre(guid, filtre);
 
-            var Filters = new FiltersWindow(ff)
+            var filtersWindow = new FiltersWindow(ff)
             {
                 Owner = this,
             };
-            Filters.ApresParentReactive += (s, e) =>
+            filtersWindow.ApresParentReactive += (s, e) =>
             {
-                DialogResult = Filters.DialogResult;
-                string b64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(Filters._ExtractComponent.XMLFilter));
+                DialogResult = filtersWindow.DialogResult;
+                string b64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(filtersWindow._ExtractComponent.XMLFilter));
                 Tag = b64;
                 this.Close();
             };
-            Filters.ShowOwned(this);
+            filtersWindow.ShowOwned(this);
         }
 
-        FrontEndFilterComponent calFiltre(string guild, string filtre)
+        FrontEndFilterComponent calFiltre(string guid, string filtre)
         {
             if (ApiPolaris.CommonApi.Query.DicCategorieBrowse != null)
             {
                 // The key is lowered before lookup, so entries must be stored under lower-case
                 // keys.
-                guild = guild.ToLower();              
-                if (ApiPolaris.CommonApi.Query.DicCategorieBrowse.ContainsKey(guild))
+                guid = guid.ToLower();              
+                if (ApiPolaris.CommonApi.Query.DicCategorieBrowse.ContainsKey(guid))
                 {
-                    var c = ApiPolaris.CommonApi.Query.DicCategorieBrowse[guild];
+                    var c = ApiPolaris.CommonApi.Query.DicCategorieBrowse[guid];
                     if (c != null && c.FiltresStatique.Count > 0)
                     {
                         FrontEndFilterComponent component = new FrontEndFilterComponent();
