@@ -74,12 +74,12 @@ namespace ExtractionWindow
             base.OnClosed(e);
         }
 
-        private void vButtonTemplate1_Click(object sender, EventArgs e)
+        private void vClose_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
-        private void vButtonTemplate2_Click(object sender, EventArgs e)
+        private void vOK_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
             Close();
@@ -156,7 +156,7 @@ namespace ExtractionWindow
             this.vClose.TabIndex = 5;
             this.vToolTip.SetToolTip(this.vClose, "Annule la modification des données et revient aux valeurs précédentes");
             this.vClose.UseVisualStyleBackColor = true;
-            this.vClose.Click += new System.EventHandler(this.vButtonTemplate1_Click);
+            this.vClose.Click += new System.EventHandler(this.vClose_Click);
             // 
             // vOK
             // 
@@ -166,7 +166,7 @@ namespace ExtractionWindow
             this.vOK.TabIndex = 4;
             this.vToolTip.SetToolTip(this.vOK, "Valide les modifications et ferme la fenêtre");
             this.vOK.UseVisualStyleBackColor = true;
-            this.vOK.Click += new System.EventHandler(this.vButtonTemplate2_Click);
+            this.vOK.Click += new System.EventHandler(this.vOK_Click);
             // 
             // vButtonReinit
             // 

@@ -191,7 +191,7 @@ namespace ExtractionWindow
         /// BeforeDisplayMenu is raised before the null check, so a handler can still assign or
         /// update the component before the menu opens.
         /// </summary>
-        private void vButton1_Click(object sender, EventArgs e)
+        private void vButtonFilter_Click(object sender, EventArgs e)
         {
             // Reset the FilterComponent if needed
             if (BeforeDisplayMenu != null)
@@ -309,7 +309,7 @@ namespace ExtractionWindow
             this.vButtonFilter.TabIndex = 0;
             this.vButtonFilter.Text = "Filtrer";
             this.vButtonFilter.UseVisualStyleBackColor = true;
-            this.vButtonFilter.Click += new System.EventHandler(this.vButton1_Click);
+            this.vButtonFilter.Click += new System.EventHandler(this.vButtonFilter_Click);
             // 
             // filterContextMenu1
             // 

@@ -242,7 +242,7 @@ namespace ExtractionWindow.UIFiltresPerso
             this.vRadioButton6.Text = "&Exclure";
             this.vTooltip1.SetToolTip(this.vRadioButton6, "");
             this.vRadioButton6.UseVisualStyleBackColor = false;
-            this.vRadioButton6.CheckedChanged += new System.EventHandler(this.vRadioButton2_CheckedChanged);
+            this.vRadioButton6.CheckedChanged += new System.EventHandler(this.Exclure_CheckedChanged);
             // 
             // vRadioButton4
             // 
@@ -256,7 +256,7 @@ namespace ExtractionWindow.UIFiltresPerso
             this.vRadioButton4.Text = "&Exclure";
             this.vTooltip1.SetToolTip(this.vRadioButton4, "");
             this.vRadioButton4.UseVisualStyleBackColor = false;
-            this.vRadioButton4.CheckedChanged += new System.EventHandler(this.vRadioButton2_CheckedChanged);
+            this.vRadioButton4.CheckedChanged += new System.EventHandler(this.Exclure_CheckedChanged);
             // 
             // vRadioButton5
             // 
@@ -270,7 +270,7 @@ namespace ExtractionWindow.UIFiltresPerso
             this.vRadioButton5.Text = "&Inclure";
             this.vTooltip1.SetToolTip(this.vRadioButton5, "");
             this.vRadioButton5.UseVisualStyleBackColor = false;
-            this.vRadioButton5.CheckedChanged += new System.EventHandler(this.vRadioButton1_CheckedChanged);
+            this.vRadioButton5.CheckedChanged += new System.EventHandler(this.Inclure_CheckedChanged);
             // 
             // vRadioButton3
             // 
@@ -284,7 +284,7 @@ namespace ExtractionWindow.UIFiltresPerso
             this.vRadioButton3.Text = "&Inclure";
             this.vTooltip1.SetToolTip(this.vRadioButton3, "");
             this.vRadioButton3.UseVisualStyleBackColor = false;
-            this.vRadioButton3.CheckedChanged += new System.EventHandler(this.vRadioButton1_CheckedChanged);
+            this.vRadioButton3.CheckedChanged += new System.EventHandler(this.Inclure_CheckedChanged);
             // 
             // vTooltip1
             // 

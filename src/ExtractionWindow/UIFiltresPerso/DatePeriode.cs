@@ -122,7 +122,7 @@ namespace ExtractionWindow.UIFiltresPerso
 
         }
 
-        private void vRadioButton1_CheckedChanged(object sender, EventArgs e)
+        private void Inclure_CheckedChanged(object sender, EventArgs e)
         {
             this._Date.ModeInterpretation = Filters.Extractor.Filter.FilterMode.Inclure;
             if (DataChanged != null)
@@ -131,7 +131,7 @@ namespace ExtractionWindow.UIFiltresPerso
             }
         }
 
-        private void vRadioButton2_CheckedChanged(object sender, EventArgs e)
+        private void Exclure_CheckedChanged(object sender, EventArgs e)
         {
             this._Date.ModeInterpretation = Filters.Extractor.Filter.FilterMode.Exclure;
             if (DataChanged != null)

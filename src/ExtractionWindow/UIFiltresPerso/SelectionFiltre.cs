@@ -84,9 +84,9 @@ namespace ExtractionWindow.UIFiltresPerso
             //
             InitializeComponent();
 
-            Resize += new EventHandler(BrowseTypeFiltre_Resize);
-            ChangeVisibleVScrollbar += new EventHandler(BrowseTypeFiltre_Resize);
-            BrowseTypeFiltre_Resize(this, EventArgs.Empty);
+            Resize += new EventHandler(SelectionFiltre_Resize);
+            ChangeVisibleVScrollbar += new EventHandler(SelectionFiltre_Resize);
+            SelectionFiltre_Resize(this, EventArgs.Empty);
 
            
             // The saved "filtre" parameter means flat display when true, so the menu check is its
@@ -144,7 +144,7 @@ namespace ExtractionWindow.UIFiltresPerso
         /// Keeps the single column filling the width, minus 5 pixels and the scrollbar when it
         /// shows; wired to both resize and scrollbar visibility changes.
         /// </summary>
-        private void BrowseTypeFiltre_Resize(object sender, EventArgs e)
+        private void SelectionFiltre_Resize(object sender, EventArgs e)
         {
             int w = 0;
             if (IsVScrollVisible())
@@ -365,7 +365,7 @@ namespace ExtractionWindow.UIFiltresPerso
         /// Holds the list lock while writing, and uses the non-selection End call so no selection
         /// event is raised from a user check.
         /// </summary>
-        private void bListView1_EvCheckBoxChange(object sender, Listes.EventArgsCheckBox e)
+        private void SelectionFiltre_EvCheckBoxChange(object sender, Listes.EventArgsCheckBox e)
         {
             lock (this)
             {
@@ -686,7 +686,7 @@ namespace ExtractionWindow.UIFiltresPerso
             this.TailleSupHeader = 20;
             this.vTooltip1.SetToolTip(this, "");
             this.TreeColumn = this.bColumnHeaderP;
-            this.EvCheckBoxChange += new System.EventHandler<Listes.EventArgsCheckBox>(this.bListView1_EvCheckBoxChange);
+            this.EvCheckBoxChange += new System.EventHandler<Listes.EventArgsCheckBox>(this.SelectionFiltre_EvCheckBoxChange);
             this.Controls.SetChildIndex(this.vPanelRecherche, 0);
             this.ResumeLayout(false);
         }
