@@ -137,7 +137,7 @@ namespace ExtractionWindow
             // SimpleDynamic
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = ((System.Windows.Forms.AutoScaleMode)(System.Windows.Forms.AutoScaleMode.Font));
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(926, 449);
             this.Controls.Add(this.filtreDynamique1);
             this.Controls.Add(this.vOK);
